@@ -1,0 +1,6 @@
+namespace Colegio_Bramevio.Models
+{
+    public partial class sysdiagrams
+    {
+    }
+}

@@ -1,0 +1,44 @@
+#!/usr/bin/env bash
+# Builds Colegio Bramevio, serves a copy of the site with a fresh database on ports of its own,
+# runs the HTTP tests against it through nginx, stops the servers and prints "N passed, N failed".
+cd "$(dirname "$0")"
+dotnet build -nologo -v q src/Colegio_Bramevio/Colegio_Bramevio.csproj || exit 1
+export PORT=18080 FASTCGI_PORT=19000 SITE=$(mktemp -d)
+cp -r src/Colegio_Bramevio/. "$SITE"
+./start.sh > "$SITE/server.log" 2>&1 &
+server=$!
+trap 'kill $server' EXIT
+B=http://127.0.0.1:$PORT J=$SITE/cookies P=$SITE/page passed=0 failed=0
+for i in $(seq 120); do curl -sf -o /dev/null $B/ && break; sleep 1; done
+
+# get URL / post URL [curl -d ...]: the answer's status in $status, its page with the space between tags removed in $P.
+get() { status=$(curl -s -L -b $J -c $J -o $P.raw -w '%{http_code}' "$@"); tr -d '\n' < $P.raw | sed 's/> *</></g' > $P; }
+post() {
+    local url=$B$1 token; shift
+    token=$(curl -s -b $J -c $J "$url" | grep -o '__RequestVerificationToken" type="hidden" value="[^"]*' | sed 's/.*"//')
+    get --data-urlencode "__RequestVerificationToken=$token" "$@" "$url"
+}
+# check NAME STATUS [TEXT...]: the last answer had STATUS and holds each TEXT, and none of those written !TEXT.
+check() {
+    local name=$1 want=$2 ok=1 text; shift 2
+    [ "$status" = "$want" ] || ok=
+    for text; do
+        case $text in
+            !*) ! grep -qF -- "${text#!}" $P || ok= ;;
+            *) grep -qF -- "$text" $P || ok= ;;
+        esac
+    done
+    if [ "$ok" ]; then passed=$((passed + 1)); echo "ok - $name"; else failed=$((failed + 1)); echo "FAIL - $name (status $status)"; fi
+}
+
+get $B/
+check "home page with the layout's links" 200 "<h1>Colegio Bramevio</h1>" 'href="/ALUMNOS/AlumnosPromedioRojo"' 'href="/EVALUACIONES"'
+get $B/Home/About
+check "about page" 200 "Your application description page."
+get $B/Home/Contact
+check "contact page" 200 "Your contact page."
+get $B/Nope
+check "unknown controller" 404
+
+echo "$passed passed, $failed failed"
+[ "$failed" = 0 ]
