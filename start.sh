@@ -9,6 +9,7 @@ if [ -z "$SITE" ]; then
     SITE=$PWD/src/Colegio_Bramevio
     dotnet build -nologo -v q "$SITE/Colegio_Bramevio.csproj"
 fi
+[ -f "$SITE/App_Data/COLEGIO.sqlite" ] || sqlite3 "$SITE/App_Data/COLEGIO.sqlite" < "$SITE/App_Data/COLEGIO.sql"
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
 daemon off;

@@ -5,6 +5,7 @@ cd "$(dirname "$0")"
 dotnet build -nologo -v q src/Colegio_Bramevio/Colegio_Bramevio.csproj || exit 1
 export PORT=18080 FASTCGI_PORT=19000 SITE=$(mktemp -d)
 cp -r src/Colegio_Bramevio/. "$SITE"
+rm -f "$SITE"/App_Data/*.sqlite
 ./start.sh > "$SITE/server.log" 2>&1 &
 server=$!
 trap 'kill $server' EXIT
@@ -39,6 +40,21 @@ get $B/Home/Contact
 check "contact page" 200 "Your contact page."
 get $B/Nope
 check "unknown controller" 404
+
+post /ALUMNOS/Create -d NOMBRE=Ana
+post /ALUMNOS/Create -d NOMBRE=Luis
+check "students created and listed" 200 "<td>Ana</td>" "<td>Luis</td>"
+post /ALUMNOS/Edit/1 -d ID_ALUMNO=1 -d NOMBRE=Ana+Rojas
+get $B/ALUMNOS/Details/1
+check "student edited" 200 "Nombre: Ana Rojas"
+post /ALUMNOS/Delete/2
+check "student deleted" 200 "!Luis" "<td>Ana Rojas</td>"
+get $B/ALUMNOS/Details
+check "student details without id" 400
+get $B/ALUMNOS/Details/99
+check "student details of an unknown id" 404
+post /ALUMNOS/Create -d NOMBRE=
+check "student without a name shows the error page" 500 "An error occurred while processing your request."
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
