@@ -56,5 +56,17 @@ check "student details of an unknown id" 404
 post /ALUMNOS/Create -d NOMBRE=
 check "student without a name shows the error page" 500 "An error occurred while processing your request."
 
+post /CURSOS/Create -d DESCRIPCION=Musica -d ID_COLEGIO=1
+check "course created and listed with its school" 200 "<td>Musica</td><td>Colegio Bramevio</td>"
+post /CURSOS/Edit/3 -d ID_CURSO=3 -d DESCRIPCION=Arte -d ID_COLEGIO=1
+get $B/CURSOS/Details/3
+check "course edited" 200 "Descripcion: Arte" "Colegio: Colegio Bramevio"
+post /CURSOS/Delete/3
+check "course deleted" 200 "!Arte" "<td>Lenguaje</td>"
+post /CURSOS/Create -d DESCRIPCION=Teatro -d ID_COLEGIO=abc
+check "course with a school id that is not a number" 200 "is not valid for ID_COLEGIO" '<option value="1">Colegio Bramevio</option>'
+get $B/CURSOS
+check "course with a bad school id is not saved" 200 "!Teatro"
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
