@@ -68,5 +68,17 @@ check "course with a school id that is not a number" 200 "is not valid for ID_CO
 get $B/CURSOS
 check "course with a bad school id is not saved" 200 "!Teatro"
 
+post /EVALUACIONES/Create -d ID_ALUMNO=1 -d ID_PRUEBA=3 -d NOTA=5.5
+check "grade entered and listed" 200 "<td>Ana Rojas</td><td>Historia: prueba 1</td><td>5.5</td>"
+post /EVALUACIONES/Edit/1 -d ID_EVALUACION=1 -d ID_ALUMNO=1 -d ID_PRUEBA=3 -d NOTA=6.5
+get $B/EVALUACIONES/Details/1
+check "grade changed" 200 "Alumno: Ana Rojas" "Prueba: Historia: prueba 1" "Nota: 6.5"
+post /EVALUACIONES/Delete/1
+check "grade deleted" 200 "!Ana Rojas" "<h2>Evaluaciones</h2>"
+post /EVALUACIONES/Create -d ID_ALUMNO=1 -d ID_PRUEBA=3 -d NOTA=abc
+check "grade that is not a number" 200 "is not valid for NOTA" ">Ana Rojas</option>" ">Historia: prueba 1</option>"
+get $B/EVALUACIONES
+check "grade that is not a number is not saved" 200 "!<td>Ana Rojas</td>"
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
