@@ -31,6 +31,7 @@ check() {
     done
     if [ "$ok" ]; then passed=$((passed + 1)); echo "ok - $name"; else failed=$((failed + 1)); echo "FAIL - $name (status $status)"; fi
 }
+sql() { sqlite3 "$SITE/App_Data/COLEGIO.sqlite" "$1"; }
 
 get $B/
 check "home page with the layout's links" 200 "<h1>Colegio Bramevio</h1>" 'href="/ALUMNOS/AlumnosPromedioRojo"' 'href="/EVALUACIONES"'
@@ -79,6 +80,14 @@ post /EVALUACIONES/Create -d ID_ALUMNO=1 -d ID_PRUEBA=3 -d NOTA=abc
 check "grade that is not a number" 200 "is not valid for NOTA" ">Ana Rojas</option>" ">Historia: prueba 1</option>"
 get $B/EVALUACIONES
 check "grade that is not a number is not saved" 200 "!<td>Ana Rojas</td>"
+
+# Beto: Lenguaje (tests 1 and 2) 3.0 and 3.6, Historia (test 3) 2.4; Carla: Lenguaje 6.0 and 2.0, Historia 4.0.
+sql "INSERT INTO ALUMNOS VALUES (10, 'Beto'), (11, 'Carla');
+     INSERT INTO EVALUACIONES (ID_PRUEBA, ID_ALUMNO, NOTA) VALUES (1, 10, 3.0), (2, 10, 3.6), (3, 10, 2.4), (1, 11, 6.0), (2, 11, 2.0), (3, 11, 4.0);"
+get $B/ALUMNOS/AlumnosPromedio
+check "averages report" 200 "<td>Beto</td><td>3</td></tr><tr><td>Carla</td><td>4</td>"
+get $B/ALUMNOS/AlumnosPromedioRojo
+check "red-averages report counts courses, not tests" 200 "!Carla" "<td>Beto</td><td>2</td>"
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
