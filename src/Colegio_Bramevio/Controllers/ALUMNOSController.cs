@@ -39,17 +39,15 @@ namespace Colegio_Bramevio.Controllers
         // GET: ALUMNOS/AlumnosPromedio
         public ActionResult AlumnosPromedio()
         {
-            List<PROMEDIOS_ALUMNOS> aLUMNOS = db.PROMEDIOS_ALUMNOS
-                .OrderBy(x => x.NOMBRE).ToList();
-            return View(aLUMNOS);
+            return View(db.PROMEDIOS_ALUMNOS
+                .OrderBy(x => x.NOMBRE).ToList());
         }
 
         // GET: ALUMNOS/AlumnosPromedioRojo
         public ActionResult AlumnosPromedioRojo()
         {
-            List<ALUMNOS_PROMEDIO_ROJO> aLUMNOS = db.ALUMNOS_PROMEDIO_ROJO
-                .OrderBy(x => x.NOMBRE).ToList();
-            return View(aLUMNOS);
+            return View(db.ALUMNOS_PROMEDIO_ROJO
+                .OrderBy(x => x.NOMBRE).ToList());
         }
 
         // GET: ALUMNOS/Create
